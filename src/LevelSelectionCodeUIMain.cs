@@ -88,7 +88,7 @@ public class LevelSelectionCodeUIMain : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Lock19") == 1) {
 			Lock19.SetActive (false);
 		}
-		if (PlayerPrefs.GetInt ("Lock20") == 1) {
+		if (PlayerPrefs.GetInt ("Lock19") == 1) {
 			Lock19.SetActive (false);
 		}
 		if (PlayerPrefs.GetInt ("Lock20") == 1) {
