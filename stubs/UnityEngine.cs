@@ -272,7 +272,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class Engine
 	{
-		public const double FrameTime = 0.02;
+		const double FrameTime = 0.02;
 		public static readonly List<string> Log = new List<string>();
 		internal static Vector3? press;
 		static List<MonoBehaviour> scene = new List<MonoBehaviour>();
