@@ -35,12 +35,12 @@ public class LevelCompleteLevel6 : MonoBehaviour {
 	void OnGUI()
 	{
 
-        GUI.Box(BackGroundR, string.Empty, BackGround);
         // Scales the GUI from a 1280x800 design size. On a 1920x1080 screen rx = 1.5 and ry =
-        // 1.35, so the button Rects are given in design pixels.
+        // 1.35, so the background and button Rects are given in design pixels.
         float rx = Screen.width / native_width;
         float ry = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
+        GUI.Box(BackGroundR, string.Empty, BackGround);
 
 		// OnGUI runs on every GUI event while this is enabled, so the truck stays hidden as long
 		// as the panel is drawn.

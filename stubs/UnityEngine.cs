@@ -248,7 +248,13 @@ namespace UnityEngine
 	{
 		public static Matrix4x4 matrix;
 
-		public static void Box(Rect position, string text, GUIStyle style) { }
+		/// <summary>
+		/// Keeps the box with the matrix it is drawn through, for the host's Drawn.
+		/// </summary>
+		public static void Box(Rect position, string text, GUIStyle style)
+		{
+			Engine.boxes.Add(Tuple.Create(matrix, position));
+		}
 
 		/// <summary>
 		/// True when the host's press, mapped back through matrix, lies inside position. The press is
@@ -256,13 +262,16 @@ namespace UnityEngine
 		/// </summary>
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
-			if (Engine.press == null)
-				return false;
-			var p = matrix.Unmap(Engine.press.Value);
-			if (p.x < position.x || p.x >= position.x + position.width || p.y < position.y || p.y >= position.y + position.height)
+			if (Engine.press == null || !Inside(matrix, position, Engine.press.Value))
 				return false;
 			Engine.press = null;
 			return true;
+		}
+
+		internal static bool Inside(Matrix4x4 drawnThrough, Rect position, Vector3 point)
+		{
+			var p = drawnThrough.Unmap(point);
+			return p.x >= position.x && p.x < position.x + position.width && p.y >= position.y && p.y < position.y + position.height;
 		}
 	}
 
@@ -275,6 +284,7 @@ namespace UnityEngine
 		const double FrameTime = 0.02;
 		public static readonly List<string> Log = new List<string>();
 		internal static Vector3? press;
+		internal static readonly List<Tuple<Matrix4x4, Rect>> boxes = new List<Tuple<Matrix4x4, Rect>>();
 		static List<MonoBehaviour> scene = new List<MonoBehaviour>();
 		static readonly List<Tuple<MonoBehaviour, string, double>> invokes = new List<Tuple<MonoBehaviour, string, double>>();
 		static double time;
@@ -312,6 +322,7 @@ namespace UnityEngine
 				behaviour.started = true;
 				behaviour.Call("Start");
 			}
+			boxes.Clear();
 			foreach (var behaviour in Running(true))
 				behaviour.Call("Update");
 			foreach (var behaviour in Running(true))
@@ -339,6 +350,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// True when a box drawn in the last frame covers the point (x, y) on the screen.
+		/// </summary>
+		public static bool Drawn(float x, float y)
+		{
+			return boxes.Any(box => GUI.Inside(box.Item1, box.Item2, new Vector3(x, y, 0)));
+		}
+
+		/// <summary>
 		/// A press on the screen at (x, y), from its top left, for the next frame's OnGUI.
 		/// </summary>
 		public static void Press(float x, float y)
@@ -355,6 +374,7 @@ namespace UnityEngine
 			Unload();
 			Log.Clear();
 			press = null;
+			boxes.Clear();
 			time = 0;
 			Time.timeScale = 1;
 			PlayerPrefs.values.Clear();

@@ -333,6 +333,8 @@ public class JobTests
 			Scenes.Get("Truck").SetActive(true);
 			Engine.Frame();
 			Assert.False(Active("Truck"));
+			var background = Scenes.Script<LevelCompleteLevel6>().BackGroundR;
+			Assert.True(Engine.Drawn((background.x + background.width / 2) * 1.5f, (background.y + background.height / 2) * 1.35f));
 			Engine.Log.Clear();
 			Scenes.Press((Rect)typeof(LevelCompleteLevel6).GetField(button).GetValue(Scenes.Script<LevelCompleteLevel6>()));
 			Engine.Frame();
